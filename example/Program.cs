@@ -17,9 +17,9 @@ foreach (var a in args[1..]) {
   else Input.axes[k] = float.Parse(v);
 }
 for (int f = 1; f <= frames; f++) {
-  if (f == hitAt) type.GetMethod("OnCollisionEnter")?.Invoke(script, new object[] { new Collision { gameObject = new GameObject { tag = hitTag } } });
+  if (f == hitAt) type.GetMethod("OnCollisionEnter")?.Invoke(script, [new Collision { gameObject = new GameObject { tag = hitTag } }]);
   type.GetMethod("Update").Invoke(script, null);
   var p = go.transform.position;
-  var r = go.transform.localRotation;
-  Console.WriteLine($"{f}: ({p.x:F2}, {p.y:F2}, {p.z:F2}) ({r.x:F3}, {r.y:F3}, {r.z:F3}, {r.w:F3}) {go.animation.clip}");
+  var r = go.transform.localEulerAngles;
+  Console.WriteLine($"{f}: ({p.x:F2}, {p.y:F2}, {p.z:F2}) ({r.x:F2}, {r.y:F2}, {r.z:F2}) {go.animation.clip}");
 }

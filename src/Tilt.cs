@@ -5,13 +5,12 @@ public class Tilt : MonoBehaviour{
 
   public void Update(){
     float step = speed * Time.deltaTime;
-    Quaternion rot = transform.localRotation;
-    // Writing Euler-like degrees into a quaternion component is unusual; step clamps past 1, so
-    // SmoothStep returns the full target.
+    Vector3 rot = transform.localEulerAngles;
+    // step clamps past 1, so SmoothStep returns the full target.
     rot.z = Mathf.SmoothStep(0, Input.GetAxis("Horizontal") * -30, step);
-    transform.localRotation = rot;
-    rot = transform.localRotation;
+    transform.localEulerAngles = rot;
+    rot = transform.localEulerAngles;
     rot.x = Mathf.SmoothStep(0, Input.GetAxis("Vertical") * 30, step); 
-    transform.localRotation = rot;
+    transform.localEulerAngles = rot;
   } // fn
 }

@@ -1,10 +1,10 @@
-// A plain stand-in for the Unity engine, which is not rebuilt: what src/ calls, plus input and time.
+// A plain stand-in for the Unity engine, which is not rebuilt.
 namespace UnityEngine;
 
 public struct Vector3 {
   public float x, y, z;
   public Vector3(float x, float y, float z){ this.x = x; this.y = y; this.z = z; }
-  public static readonly Vector3 zero = new(0, 0, 0), forward = new(0, 0, 1), left = new(-1, 0, 0), right = new(1, 0, 0);
+  public static readonly Vector3 zero = new(), forward = new(0, 0, 1), left = new(-1, 0, 0), right = new(1, 0, 0);
   public float sqrMagnitude => x * x + y * y + z * z;
   public void Normalize(){ float m = MathF.Sqrt(sqrMagnitude); x /= m; y /= m; z /= m; }
   public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
@@ -70,6 +70,14 @@ public class GameObject {
 public class Transform : Component {
   public Vector3 position;
   public Quaternion localRotation = new() { w = 1 };
+  public Vector3 localEulerAngles {
+    get {
+      var q = localRotation;
+      Vector3 f = q * Vector3.forward, r = q * Vector3.right, u = q * new Vector3(0, 1, 0);
+      return new Vector3(MathF.Asin(-f.y), MathF.Atan2(f.x, f.z), MathF.Atan2(r.y, u.y)) * (180 / MathF.PI);
+    }
+    set => localRotation = Quaternion.Euler(value);
+  }
   public void Translate(Vector3 v){
     var d = localRotation * v;
     position = new(position.x + d.x, position.y + d.y, position.z + d.z);

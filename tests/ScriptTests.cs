@@ -53,7 +53,7 @@ public class ScriptTests {
   public void TiltLeans() {
     var t = Put<Tilt>(0.25f);
     Input.axes["Horizontal"] = 1; Input.axes["Vertical"] = 2; t.Update();
-    var r = t.transform.localRotation;
+    var r = t.transform.localEulerAngles;
     Assert.Equal(-4.6875f, r.z, 4); Assert.Equal(9.375f, r.x, 4);
   }
 
