@@ -9,17 +9,15 @@ public class Move3 : MonoBehaviour {
   bool End = false;
 
   public void Update(){
-    bool isOk = true;
-
     transform.Translate(Vector3.forward*speed*Time.deltaTime); 
 
     // PC 상 누르는 키에 따라서, 좌우로 이동  
     if(End == false){ // 이미 뒹굴고 있지 않으면..
     // PC
-    if (Input.GetKey(KeyCode.LeftArrow) == isOk) {
+    if (Input.GetKey(KeyCode.LeftArrow)) {
         transform.animation.Play("leftmove"); 
       transform.Translate(Vector3.left * speed * Time.deltaTime);
-    } else if (Input.GetKey(KeyCode.RightArrow) == isOk) {
+    } else if (Input.GetKey(KeyCode.RightArrow)) {
         transform.animation.Play("move");
       transform.Translate(Vector3.right * speed * Time.deltaTime);
     } // if
